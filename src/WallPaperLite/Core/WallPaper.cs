@@ -1,6 +1,7 @@
 using IWshRuntimeLibrary;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -29,15 +30,15 @@ namespace WallPaperLite.Core
 
         private static string _currFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Curr");
 
-        private static string _bingUrl = "https://api.vvhan.com/api/bing?type=json";
+        private static string _bingUrl = ConfigurationManager.AppSettings["BingUrl"] ?? "https://api.vvhan.com/api/bing?type=json";
 
         private static string _randParam = "&rand=sj";
 
-        private static string _categoryUrl = "https://wp.shanhutech.cn/intf/GetListByCategory?pageno={page}&count={count}&cids={cids}";
+        private static string _categoryUrl = ConfigurationManager.AppSettings["CategoryUrl"] ?? "https://wp.shanhutech.cn/intf/GetListByCategory?pageno={page}&count={count}&cids={cids}";
 
-        private static string _searchUrl = "https://wp.shanhutech.cn/intf/search?content={content}&pageno={page}&count={count}";
+        private static string _searchUrl = ConfigurationManager.AppSettings["SearchUrl"] ?? "https://wp.shanhutech.cn/intf/search?content={content}&pageno={page}&count={count}";
 
-        private static string _newListUrl = "https://shcdn-wp.shanhutech.cn/intf/newestList?pageno={page}&count={count}";
+        private static string _newListUrl = ConfigurationManager.AppSettings["NewListUrl"] ?? "https://shcdn-wp.shanhutech.cn/intf/newestList?pageno={page}&count={count}";
 
         public static List<ShanhutechModel> ShanhutechImageList { get; set; } = new List<ShanhutechModel>();
 
