@@ -45,7 +45,7 @@ start)
     if ! python3 -c 'import ctypes as c; x = c.CDLL("libX11.so.6"); x.XOpenDisplay.restype = c.c_void_p; x.XInternAtom.argtypes = [c.c_void_p, c.c_char_p, c.c_int]; x.XGetSelectionOwner.argtypes = [c.c_void_p, c.c_ulong]; d = x.XOpenDisplay(None); exit(0 if x.XGetSelectionOwner(d, x.XInternAtom(d, b"_NET_SYSTEM_TRAY_S0", 0)) else 1)'; then
         trayer --edge top --align right --widthtype pixel --width 100 --height 24 &
     fi
-    mono build/app/WallPaperLite.exe
+    cd build/app && mono WallPaperLite.exe
     ;;
 *)
     echo "usage: ./run.sh test|start" >&2

@@ -26,6 +26,10 @@ namespace WallPaperLite
         public Fm_Main()
         {
             InitializeComponent();
+            // Mono's NotifyIcon(IContainer) does not join the container, so the icon is added here
+            // to be disposed with the form, not by a finalizer that can hang the exit; on .NET
+            // adding it again changes nothing.
+            components.Add(notifyIcon);
             Core.Version.CheckAndUpdateNewVersion();
             _history = new Fm_History(_wallPaper);
             _favorite = new Fm_Favorite(_wallPaper);

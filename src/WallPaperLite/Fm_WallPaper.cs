@@ -92,7 +92,11 @@ namespace WallPaperLite
             {
                 string url = i < items.Count ? items[i].Url : null;
                 _pictureBoxes[i].Tag = url;
-                _pictureBoxes[i].ImageLocation = url;
+                _pictureBoxes[i].Image = null;
+                if (url != null)
+                {
+                    _pictureBoxes[i].LoadAsync(url);
+                }
             }
         }
 
