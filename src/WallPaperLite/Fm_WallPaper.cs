@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WallPaperLite.Core;
@@ -95,8 +98,33 @@ namespace WallPaperLite
                 _pictureBoxes[i].Image = null;
                 if (url != null)
                 {
-                    _pictureBoxes[i].LoadAsync(url);
+                    PictureBox box = _pictureBoxes[i];
+                    Task.Run(new Action(() => LoadPicture(box, url)));
                 }
+            }
+        }
+
+        private void LoadPicture(PictureBox box, string url)
+        {
+            // Read on a pool thread, so that the next page's request never waits on a connection
+            // that only the UI thread could free; a picture of a page no longer shown is dropped.
+            try
+            {
+                using (var client = new WebClient())
+                {
+                    Image image = Image.FromStream(new MemoryStream(client.DownloadData(url)));
+                    BeginInvoke(new Action(() =>
+                    {
+                        if (box.Tag as string == url)
+                        {
+                            box.Image = image;
+                        }
+                    }));
+                }
+            }
+            catch (Exception ex)
+            {
+                FileLogger.Error(ex.ToString());
             }
         }
 
