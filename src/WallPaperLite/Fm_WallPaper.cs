@@ -98,28 +98,24 @@ namespace WallPaperLite
                 _pictureBoxes[i].Image = null;
                 if (url != null)
                 {
-                    PictureBox box = _pictureBoxes[i];
-                    Task.Run(new Action(() => LoadPicture(box, url)));
+                    LoadPicture(_pictureBoxes[i], url);
                 }
             }
         }
 
-        private void LoadPicture(PictureBox box, string url)
+        private async void LoadPicture(PictureBox box, string url)
         {
-            // Read on a pool thread, so that the next page's request never waits on a connection
+            // Read asynchronously, so that the next page's request never waits on a connection
             // that only the UI thread could free; a picture of a page no longer shown is dropped.
             try
             {
                 using (var client = new WebClient())
                 {
-                    Image image = Image.FromStream(new MemoryStream(client.DownloadData(url)));
-                    BeginInvoke(new Action(() =>
+                    Image image = Image.FromStream(new MemoryStream(await client.DownloadDataTaskAsync(url)));
+                    if (box.Tag as string == url)
                     {
-                        if (box.Tag as string == url)
-                        {
-                            box.Image = image;
-                        }
-                    }));
+                        box.Image = image;
+                    }
                 }
             }
             catch (Exception ex)
