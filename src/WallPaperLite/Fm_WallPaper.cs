@@ -96,31 +96,35 @@ namespace WallPaperLite
                 string url = i < items.Count ? items[i].Url : null;
                 _pictureBoxes[i].Tag = url;
                 _pictureBoxes[i].Image = null;
-                if (url != null)
-                {
-                    LoadPicture(_pictureBoxes[i], url);
-                }
             }
+            LoadPictures();
         }
 
-        private async void LoadPicture(PictureBox box, string url)
+        private async void LoadPictures()
         {
-            // Read asynchronously, so that the next page's request never waits on a connection
-            // that only the UI thread could free; a picture of a page no longer shown is dropped.
-            try
+            // One picture at a time on a pool thread: the next page's request then never waits on
+            // a connection that only the UI thread could free, and the pool is not starved.
+            string[] urls = _pictureBoxes.Select(x => x.Tag as string).ToArray();
+            for (int i = 0; i < urls.Length && urls[i] != null; i++)
             {
-                using (var client = new WebClient())
+                string url = urls[i];
+                try
                 {
-                    Image image = Image.FromStream(new MemoryStream(await client.DownloadDataTaskAsync(url)));
-                    if (box.Tag as string == url)
+                    using (var client = new WebClient())
                     {
-                        box.Image = image;
+                        byte[] data = await Task.Run(() => client.DownloadData(url));
+                        // The rest of a page no longer shown is dropped.
+                        if (_pictureBoxes[i].Tag as string != url)
+                        {
+                            return;
+                        }
+                        _pictureBoxes[i].Image = Image.FromStream(new MemoryStream(data));
                     }
                 }
-            }
-            catch (Exception ex)
-            {
-                FileLogger.Error(ex.ToString());
+                catch (Exception ex)
+                {
+                    FileLogger.Error(ex.ToString());
+                }
             }
         }
 
