@@ -31,7 +31,7 @@ test)
     dotnet build tests/WallPaperLite.Tests -c Release -o build/tests
     settings build/tests
     runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-    xvfb-run -a mono "$runner" build/tests/WallPaperLite.Tests.dll
+    timeout 1200 xvfb-run -a mono "$runner" build/tests/WallPaperLite.Tests.dll
     ;;
 start)
     dotnet build src/WallPaperLite -c Release -o build/app
