@@ -39,7 +39,7 @@ start)
     if [ -z "$DISPLAY" ]; then
         n=99; while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
         Xvfb :$n -screen 0 1280x800x24 & export DISPLAY=:$n
-        until xdpyinfo >/dev/null 2>&1; do sleep 0.2; done
+        until [ -e /tmp/.X11-unix/X$n ]; do sleep 0.2; done
     fi
     # A tray is running when some window owns the selection _NET_SYSTEM_TRAY_S0.
     if ! python3 -c 'import ctypes as c; x = c.CDLL("libX11.so.6"); x.XOpenDisplay.restype = c.c_void_p; x.XInternAtom.argtypes = [c.c_void_p, c.c_char_p, c.c_int]; x.XGetSelectionOwner.argtypes = [c.c_void_p, c.c_ulong]; d = x.XOpenDisplay(None); exit(0 if x.XGetSelectionOwner(d, x.XInternAtom(d, b"_NET_SYSTEM_TRAY_S0", 0)) else 1)'; then
