@@ -31,14 +31,16 @@ test)
     dotnet build tests/WallPaperLite.Tests -c Release -o build/tests
     settings build/tests
     runner="$(dotnet nuget locals global-packages -l | sed 's/^[^:]*: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-    timeout 1200 xvfb-run -a mono "$runner" build/tests/WallPaperLite.Tests.dll
+    # -noreset: an X server that resets when its last client leaves refuses connections for a
+    # moment, and Mono's first window can fall into that moment.
+    timeout 1200 xvfb-run -a -s "-noreset -screen 0 1280x1024x24" mono "$runner" build/tests/WallPaperLite.Tests.dll
     ;;
 start)
     dotnet build src/WallPaperLite -c Release -o build/app
     settings build/app
     if [ -z "$DISPLAY" ]; then
         n=99; while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
-        Xvfb :$n -screen 0 1280x800x24 & export DISPLAY=:$n
+        Xvfb :$n -screen 0 1280x800x24 -noreset & export DISPLAY=:$n
         until [ -e /tmp/.X11-unix/X$n ]; do sleep 0.2; done
     fi
     # A tray is running when some window owns the selection _NET_SYSTEM_TRAY_S0.

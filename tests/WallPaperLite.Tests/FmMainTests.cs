@@ -31,6 +31,8 @@ namespace WallPaperLite.Tests
                 Assert.Equal("版本：v" + Core.Version.AssemblyVersion, Item(main, "TSMI_Version").Text);
                 // The Bing placeholder, then one list a category.
                 Assert.Equal(new[] { 0, 0, 1, 2, 3 }, WallPaper.ShanhutechImageList.Select(x => x.Cid));
+                // Mono shows the balloon as a window of its own.
+                Assert.Contains("壁纸数据更新完成！", Application.OpenForms.Cast<Form>().Select(x => x.Text));
             }
         }
 

@@ -41,13 +41,21 @@ namespace WallPaperLite.Tests
         }
 
         /// <summary>
-        /// Starts Fm_Main as Program does, and waits for LoadAllPicture's lists.
+        /// Starts Fm_Main as Program does, and waits for LoadAllPicture's lists and its balloon.
         /// </summary>
         protected static Fm_Main Start()
         {
             var main = new Fm_Main();
             main.Show();
             WaitFor(() => WallPaper.ShanhutechImageList.Count == Setting.Category.List.Count + 1);
+            // Mono makes the balloon's window on the pool thread, which can lock with a window
+            // that the test thread makes at the same time.
+            WaitFor(() =>
+            {
+                ThreadPool.GetAvailableThreads(out int free, out _);
+                ThreadPool.GetMaxThreads(out int max, out _);
+                return free == max;
+            });
             return main;
         }
 
