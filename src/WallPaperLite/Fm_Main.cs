@@ -294,7 +294,7 @@ namespace WallPaperLite
 
         private void DownloadTodayPic()
         {
-            StartLoading();
+            var loading = StartLoading();
             Task.Run(new Action(() =>
             {
                 if (_wallPaper.DownloadTodayPic(out string savedPath))
@@ -303,15 +303,14 @@ namespace WallPaperLite
                 }
                 // The task runs off the UI thread, so EndLoading marshals the close back through
                 // Invoke.
-                EndLoading();
+                EndLoading(loading);
             }));
         }
 
         private void DownloadRandomPic(bool showLoading)
         {
             // The timer passes false, so scheduled changes run without the loading panel.
-            if (showLoading)
-                StartLoading();
+            var loading = showLoading ? StartLoading() : null;
             Task.Run(new Action(() =>
             {
                 // This is the entry whose Cid matches the chosen category, and only the "Category"
@@ -324,7 +323,8 @@ namespace WallPaperLite
                         // LoadAllPicture, so the Bing source is one of the possible picks.
                         Random random = new Random();
                         var index = random.Next(WallPaper.ShanhutechImageList.Count);
-                        shanhutechImage = WallPaper.ShanhutechImageList[index];
+                        // An empty list, before LoadAllPicture ends, gives no entry.
+                        shanhutechImage = WallPaper.ShanhutechImageList.ElementAtOrDefault(index);
                         DownloadRandomPic(shanhutechImage);
                         break;
                     case "Category":
@@ -345,12 +345,16 @@ namespace WallPaperLite
                         break;
                 }
                 if (showLoading)
-                    EndLoading();
+                    EndLoading(loading);
             }));
         }
 
         private void DownloadRandomPic(ShanhutechModel ShanhutechImage)
         {
+            // There is no entry before LoadAllPicture ends, or for a CategoryId that no entry has;
+            // nothing is downloaded then.
+            if (ShanhutechImage == null)
+                return;
             // A Cid of 0 means the Bing source rather than a category.
             if (ShanhutechImage.Cid == 0)
             {
@@ -412,9 +416,10 @@ namespace WallPaperLite
             Task.Run(new Action(() =>
             {
                 // This placeholder entry goes in before the categories, so the list has one more
-                // entry than the category list. It runs on a pool thread and fills the shared
-                // static list while menus are already usable.
-                WallPaper.ShanhutechImageList.Add(new ShanhutechModel());
+                // entry than the category list. It runs on a pool thread while menus are already
+                // usable, so the list is filled here and replaces the shared static one only when
+                // complete; until then random picks see the empty list.
+                var imageList = new List<ShanhutechModel> { new ShanhutechModel() };
                 foreach (var category in Setting.Category.List)
                 {
                     // This asks for page 1 with up to 2000 images per category.
@@ -422,8 +427,9 @@ namespace WallPaperLite
                     // The category's Cid is stamped onto the result, so lookups by CategoryId and
                     // the Cid 0 test can tell entries apart.
                     image.Cid = category.Cid;
-                    WallPaper.ShanhutechImageList.Add(image);
+                    imageList.Add(image);
                 }
+                WallPaper.ShanhutechImageList = imageList;
                 notifyIcon.ShowBalloonTip(2000, "提示", $"壁纸数据更新完成！", ToolTipIcon.Info);
             }));
         }
@@ -528,21 +534,22 @@ namespace WallPaperLite
             FavoriteCurrPic();
         }
 
-        private void StartLoading()
+        private Fm_Loading StartLoading()
         {
-            // A new panel replaces the reference each time. EndLoading closes whichever one is
-            // current.
+            // Each download gets a panel of its own and hands it to EndLoading, so a second
+            // download started before the first ends leaves no panel open.
             _Loading = new Fm_Loading();
             //开启Loading面板
             _Loading.Show();
+            return _Loading;
         }
 
-        private void EndLoading()
+        private void EndLoading(Fm_Loading loading)
         {
             // Invoke is used because callers run inside Task.Run.
             this.Invoke(new EventHandler(delegate
             {
-                _Loading?.Close();
+                loading?.Close();
             }));
         }
 

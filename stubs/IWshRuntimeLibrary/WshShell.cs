@@ -29,14 +29,17 @@ namespace IWshRuntimeLibrary
             FullName = path;
             if (File.Exists(path))
             {
-                foreach (var line in File.ReadAllLines(path).Where(l => l.Contains("=")))
-                {
-                    _values[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
-                }
+                Load(path);
             }
         }
 
         public string FullName { get; }
+
+        public string Arguments { get => Read(nameof(Arguments)); set => _values[nameof(Arguments)] = value; }
+
+        public string Hotkey { get => Read(nameof(Hotkey)); set => _values[nameof(Hotkey)] = value; }
+
+        public string RelativePath { set => _values[nameof(RelativePath)] = value; }
 
         public string Description { get => Read(nameof(Description)); set => _values[nameof(Description)] = value; }
 
@@ -47,6 +50,14 @@ namespace IWshRuntimeLibrary
         public int WindowStyle { get => int.TryParse(Read(nameof(WindowStyle)), out var style) ? style : 1; set => _values[nameof(WindowStyle)] = value.ToString(); }
 
         public string WorkingDirectory { get => Read(nameof(WorkingDirectory)); set => _values[nameof(WorkingDirectory)] = value; }
+
+        public void Load(string PathLink)
+        {
+            foreach (var line in File.ReadAllLines(PathLink).Where(l => l.Contains("=")))
+            {
+                _values[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
+            }
+        }
 
         public void Save()
         {

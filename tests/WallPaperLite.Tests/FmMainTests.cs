@@ -116,6 +116,26 @@ namespace WallPaperLite.Tests
                 Setting.Config.RandowmType = "All";
                 Click(main, "timer_Tick");
                 WaitFor(() => Files("Curr").Length == 1);
+                string current = Files("Curr").Single();
+
+                // A stored category that no entry has: nothing is set, and the panel closes.
+                Setting.Config.RandowmType = "Category";
+                Setting.Config.CategoryId = "9";
+                Click(main, "TSMI_Random_Click");
+                WaitForLoading(main);
+                Assert.Equal(new[] { current }, Files("Curr"));
+
+                // Ctrl+↓ twice before the first ends: both loading panels close.
+                Setting.Config.CategoryId = "2";
+                Call(main, "WndProc", Message.Create(main.Handle, 0x0312, (IntPtr)5201, IntPtr.Zero));
+                Call(main, "WndProc", Message.Create(main.Handle, 0x0312, (IntPtr)5201, IntPtr.Zero));
+                WaitFor(() => !Application.OpenForms.OfType<Fm_Loading>().Any());
+
+                // 全部随机 before the lists are loaded: the panel closes.
+                Setting.Config.RandowmType = "All";
+                WallPaper.ShanhutechImageList.Clear();
+                Click(main, "TSMI_Random_Click");
+                WaitForLoading(main);
             }
         }
     }

@@ -235,7 +235,7 @@ namespace WallPaperLite.Core
             {
                 string url = _searchUrl.Replace("{page}", page.ToString())
                     .Replace("{count}", count.ToString())
-                    .Replace("{content}", content);
+                    .Replace("{content}", Uri.EscapeDataString(content));
 
                 FileLogger.Info("get SearchImage pic list from url: " + url);
 
