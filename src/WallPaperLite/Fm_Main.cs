@@ -78,8 +78,8 @@ namespace WallPaperLite
             // write it back.
             Setting.GetConfig();
             SetTSMI_TimerUpdate();
-            SetTSMI_RandowmType();
-            SetTSMI_Cagetory();
+            SetTSMI_RandomType();
+            SetTSMI_Category();
             TSMI_StartUp.Checked = Setting.Config.StartUp;
             TSMI_IsSave.Checked = Setting.Config.IsSavePic;
             TSMI_Version.Text = "版本：v" + Core.Version.AssemblyVersion;
@@ -137,19 +137,19 @@ namespace WallPaperLite
         private void TSMI_RandomAll_Click(object sender, EventArgs e)
         {
             Setting.Config.RandowmType = "All";
-            SetTSMI_RandowmType();
+            SetTSMI_RandomType();
         }
 
         private void TSMI_RandomByCategory_Click(object sender, EventArgs e)
         {
             Setting.Config.RandowmType = "Category";
-            SetTSMI_RandowmType();
+            SetTSMI_RandomType();
         }
 
         private void TSMI_RandomByMyFavorite_Click(object sender, EventArgs e)
         {
             Setting.Config.RandowmType = "MyFavorite";
-            SetTSMI_RandowmType();
+            SetTSMI_RandomType();
         }
 
         private void TSMI_StartUp_Click(object sender, EventArgs e)
@@ -249,7 +249,7 @@ namespace WallPaperLite
             Setting.SetConfig();
         }
 
-        private void SetTSMI_RandowmType()
+        private void SetTSMI_RandomType()
         {
             if (string.IsNullOrWhiteSpace(Setting.Config.RandowmType))
             {
@@ -380,7 +380,7 @@ namespace WallPaperLite
 
 
 
-        private void SetTSMI_Cagetory()
+        private void SetTSMI_Category()
         {
             if (string.IsNullOrWhiteSpace(Setting.Config.CategoryId))
             {
@@ -402,12 +402,12 @@ namespace WallPaperLite
             TSMI_Category.DropDownItems.Clear();
             foreach (var item in Setting.Category.List)
             {
-                ToolStripMenuItem tSMI = new ToolStripMenuItem { Name = "TSMI_" + item.Name, Text = item.Title, Tag = item.Cid };
+                ToolStripMenuItem tsmi = new ToolStripMenuItem { Name = "TSMI_" + item.Name, Text = item.Title, Tag = item.Cid };
                 // The item is new, so the removal only guarantees that a single handler ends up
                 // attached.
-                tSMI.Click -= TSMI_CagetoryItems_Click;
-                tSMI.Click += TSMI_CagetoryItems_Click;
-                TSMI_Category.DropDownItems.Add(tSMI);
+                tsmi.Click -= TSMI_CategoryItems_Click;
+                tsmi.Click += TSMI_CategoryItems_Click;
+                TSMI_Category.DropDownItems.Add(tsmi);
             }
         }
 
@@ -434,11 +434,11 @@ namespace WallPaperLite
             }));
         }
 
-        private void TSMI_CagetoryItems_Click(object sender, EventArgs e)
+        private void TSMI_CategoryItems_Click(object sender, EventArgs e)
         {
             var tsmi = sender as ToolStripMenuItem;
             Setting.Config.CategoryId = tsmi.Tag.ToString();
-            SetTSMI_Cagetory();
+            SetTSMI_Category();
         }
 
         private void TSMI_IsSave_Click(object sender, EventArgs e)

@@ -43,7 +43,7 @@ namespace WallPaperLite.Tests
             {
                 Click(main, "TSMI_TimerUpdate5Min_Click");
                 Click(main, "TSMI_RandomByCategory_Click");
-                Click(main, "TSMI_CagetoryItems_Click", Item(main, "TSMI_Category").DropDownItems[2]);
+                Click(main, "TSMI_CategoryItems_Click", Item(main, "TSMI_Category").DropDownItems[2]);
                 Click(main, "TSMI_IsSave_Click");
             }
             Assert.Contains("\"CategoryId\": \"2\"", File.ReadAllText(Path.Combine(Folder, "config.json")));
