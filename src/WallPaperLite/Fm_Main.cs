@@ -154,7 +154,7 @@ namespace WallPaperLite
 
         private void TSMI_StartUp_Click(object sender, EventArgs e)
         {
-            QuickStart _quickStart = new QuickStart();
+            QuickStart quickStart = new QuickStart();
             // The item does not toggle itself, so the check state is flipped here before it is
             // acted on.
             TSMI_StartUp.Checked = !TSMI_StartUp.Checked;
@@ -162,28 +162,28 @@ namespace WallPaperLite
             {
                 // Only shortcuts to this executable are considered. Exactly one is kept: extras
                 // after the first are deleted, and one is created when none exists.
-                List<string> quicks = _quickStart.GetQuickFromFolder(SystemStartPath, AppAllPath);
+                List<string> quicks = quickStart.GetQuickFromFolder(SystemStartPath, AppAllPath);
                 if (quicks.Count >= 2)
                 {
                     for (int i = 1; i < quicks.Count; i++)
                     {
-                        _quickStart.DeleteFile(quicks[i]);
+                        quickStart.DeleteFile(quicks[i]);
                     }
                 }
                 else if (quicks.Count < 1)
                 {
-                    _quickStart.CreateShortcut(SystemStartPath, QuickName, AppAllPath, QuickName);
+                    quickStart.CreateShortcut(SystemStartPath, QuickName, AppAllPath, QuickName);
                 }
             }
             else
             {
                 // Turning start-up off removes every matching shortcut.
-                List<string> quicks = _quickStart.GetQuickFromFolder(SystemStartPath, AppAllPath);
+                List<string> quicks = quickStart.GetQuickFromFolder(SystemStartPath, AppAllPath);
                 if (quicks.Count > 0)
                 {
                     foreach (var item in quicks)
                     {
-                        _quickStart.DeleteFile(item);
+                        quickStart.DeleteFile(item);
                     }
                 }
             }

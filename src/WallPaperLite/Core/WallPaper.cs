@@ -459,15 +459,15 @@ namespace WallPaperLite.Core
                 string[] files = Directory.GetFiles(_historyFolder, "*.*", SearchOption.AllDirectories);
                 // Linear scan for the smallest last write time; on ties the first file found is
                 // kept as the oldest.
-                DateTime lastWriteTime = File.GetLastWriteTime(files[0]);
+                DateTime oldestWriteTime = File.GetLastWriteTime(files[0]);
                 string path = files[0];
                 for (int i = 1; i < files.Length; i++)
                 {
-                    DateTime lastWriteTime2 = File.GetLastWriteTime(files[i]);
-                    if (lastWriteTime2 < lastWriteTime)
+                    DateTime fileWriteTime = File.GetLastWriteTime(files[i]);
+                    if (fileWriteTime < oldestWriteTime)
                     {
                         path = files[i];
-                        lastWriteTime = lastWriteTime2;
+                        oldestWriteTime = fileWriteTime;
                     }
                 }
 
