@@ -349,14 +349,14 @@ namespace WallPaperLite
             }));
         }
 
-        private void DownloadRandomPic(ShanhutechModel ShanhutechImage)
+        private void DownloadRandomPic(ShanhutechModel shanhutechImage)
         {
             // There is no entry before LoadAllPicture ends, or for a CategoryId that no entry has;
             // nothing is downloaded then.
-            if (ShanhutechImage == null)
+            if (shanhutechImage == null)
                 return;
             // A Cid of 0 means the Bing source rather than a category.
-            if (ShanhutechImage.Cid == 0)
+            if (shanhutechImage.Cid == 0)
             {
                 if (_wallPaper.DownloadBingRandomPic(out string savedPath))
                 {
@@ -365,7 +365,7 @@ namespace WallPaperLite
             }
             else
             {
-                if (_wallPaper.DownloadShanhutechRandomPic(ShanhutechImage, out string savedPath))
+                if (_wallPaper.DownloadShanhutechRandomPic(shanhutechImage, out string savedPath))
                 {
                     _wallPaper.SetWallpaper(savedPath, false);
                 }

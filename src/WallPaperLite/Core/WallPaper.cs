@@ -149,9 +149,9 @@ namespace WallPaperLite.Core
         /// </summary>
         /// <param name="filePath"></param>
         /// <returns></returns>
-        public bool DownloadShanhutechRandomPic(ShanhutechModel ShanhutechImage, out string filePath)
+        public bool DownloadShanhutechRandomPic(ShanhutechModel shanhutechImage, out string filePath)
         {
-            return GetShanhutechImageUrl(ShanhutechImage, out var url, out filePath) && DownloadPic(url, filePath);
+            return GetShanhutechImageUrl(shanhutechImage, out var url, out filePath) && DownloadPic(url, filePath);
         }
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace WallPaperLite.Core
             return jsonRes;
         }
 
-        public bool GetShanhutechImageUrl(ShanhutechModel ShanhutechImage, out string imgUrl, out string filePath)
+        public bool GetShanhutechImageUrl(ShanhutechModel shanhutechImage, out string imgUrl, out string filePath)
         {
             imgUrl = string.Empty;
             filePath = string.Empty;
@@ -292,8 +292,8 @@ namespace WallPaperLite.Core
                 Random random = new Random();
                 // Next(n) returns 0 to n-1; an empty list or null Data throws, which is caught and
                 // reported as false.
-                int randomIndex = random.Next(ShanhutechImage.Data.List.Count);
-                ShanhutecItem randomImageItem = ShanhutechImage.Data.List[randomIndex];
+                int randomIndex = random.Next(shanhutechImage.Data.List.Count);
+                ShanhutecItem randomImageItem = shanhutechImage.Data.List[randomIndex];
 
                 FileLogger.Info(string.Format("get pic[{0}] info from ShanhutechImage", randomIndex));
                 imgUrl = randomImageItem.Url;
